@@ -96,9 +96,7 @@ public class TvTuner : MonoBehaviour
         float freqDifference = Mathf.Abs(frequency - targetFreq);
 
         // Calculate the alpha of the static based on the difference between the target and current frequencies
-        float alpha = GetAlpha((freqDifference - minFreq) / (maxFreq - minFreq));
-
-        tvStatic.targetCameraAlpha = alpha;
+        tvStatic.targetCameraAlpha = GetAlpha((freqDifference - minFreq) / (maxFreq - minFreq));
 
     }
 
@@ -111,9 +109,7 @@ public class TvTuner : MonoBehaviour
     {
         // "Flip" and then return, in order to make it go opposite 0-1.
         float flippedFloat = 1 - n;
-        float returnFloat = 1 - Mathf.Pow(flippedFloat, 4f);
-
-        return returnFloat;
+        return 1 - Mathf.Pow(flippedFloat, 4f);
     }
     
     // Update is called once per frame
